@@ -1,0 +1,70 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace Web.UI.UserControls
+{
+    public partial class ResizableImage : System.Web.UI.UserControl
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!String.IsNullOrEmpty(_SourcePath))
+            {
+                int newWidth = 0;
+                int newHeight = 0;
+                String src = String.Empty;
+                System.Drawing.Image temp = System.Drawing.Image.FromFile(Server.MapPath(_SourcePath));
+                if (_ScaleTo != 0)
+                {
+                    newHeight = temp.Height / _ScaleTo * 100;
+                    newWidth = temp.Width / _ScaleTo * 100;
+
+                }
+                else
+                    if (_Width == 0 && _Height == 0)
+                    {
+                        newWidth = temp.Width;
+                        newHeight = temp.Height;
+                    }
+                    else
+                        if (_Width != 0)
+                        {
+                            newWidth = _Width;
+                            newHeight = Convert.ToInt32(decimal.Parse(temp.Height.ToString()) / decimal.Parse(temp.Width.ToString()) * decimal.Parse(newWidth.ToString()));
+                        }
+                        else
+                        {
+                            newHeight = _Height;
+                            newWidth = Convert.ToInt32(decimal.Parse(temp.Width.ToString()) / decimal.Parse(temp.Height.ToString()) * decimal.Parse(newHeight.ToString()));
+                        }
+
+                src = String.Format("~/ImageHandler.ashx?path={0}&w={1}&h={2}", _SourcePath, newWidth, newHeight);
+                img.ImageUrl = src;
+                img.Width = newWidth;
+                img.Height = newHeight;
+            }
+        }
+
+        private int _Height;
+        public int Height
+        {
+            set { _Height = value; }
+        }
+        private int _ScaleTo;
+        public int ScaleTo
+        {
+            set { _ScaleTo = value; }
+        }
+        private string _SourcePath;
+        public string SourcePath
+        {
+            set { _SourcePath = value; }
+        }
+        private int _Width;
+        public int Width
+        {
+            set { _Width = value; }
+        }
+    }
+}
