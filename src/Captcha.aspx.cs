@@ -11,7 +11,9 @@ namespace Web.UI
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            CaptchaTool captcha = new CaptchaTool(CaptchaTool.generateRandomCode(), 300, 40);
+            string code = CaptchaTool.generateRandomCode();
+            Session["CaptchaCode"] = code;
+            CaptchaTool captcha = new CaptchaTool(code, 300, 40);
             Response.Clear();
             Response.ContentType = "image/jpeg";
             captcha.Image.Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Jpeg);

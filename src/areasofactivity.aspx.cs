@@ -13,7 +13,7 @@ using Definitions;
 
 namespace Web.UI
 {
-    public partial class areasOfActivity : KeOsPage
+    public partial class areasOfActivity : CyraTiaPage
     {
         #region . Fields .
         protected enum PageTypes
@@ -463,7 +463,7 @@ namespace Web.UI
 
         #region .
 
-        public List<ProductImage> ImageList {
+        public List<ImageInfo> ImageList {
             get;
             set;
         }

@@ -2,6 +2,7 @@
 
 using System;
 using System.Web;
+using Extensions;
 using Managers;
 using UIProccess;
 

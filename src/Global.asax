@@ -1,0 +1,1 @@
+<%@ Application Inherits="Web.UI.Global" Language="C#" %>

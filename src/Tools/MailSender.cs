@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using System.Net.Mail;
+
+namespace Tools
+{
+    /// <summary>Sends one mail to every recipient through the SMTP settings of web.config.</summary>
+    public class MailSender
+    {
+        public List<string> RecipientList { get; set; }
+        public string From { get; set; }
+        public string Subject { get; set; }
+        public string Body { get; set; }
+        public bool GetConfigurationFromWebConfig { get; set; }
+
+        public void SendMail()
+        {
+            using (var message = new MailMessage { From = new MailAddress(From), Subject = Subject, Body = Body })
+            using (var client = new SmtpClient())
+            {
+                foreach (string recipient in RecipientList)
+                    message.To.Add(recipient.Trim());
+                client.Send(message);
+            }
+        }
+    }
+}

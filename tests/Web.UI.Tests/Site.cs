@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using Npgsql;
+
+namespace Web.UI.Tests
+{
+    /// <summary>A visitor of the running site (cookies kept), Web Forms posts, and SQL on its database.</summary>
+    public class Site
+    {
+        public static readonly string Url = Environment.GetEnvironmentVariable("SITE_URL") ?? "http://127.0.0.1:8181";
+        public static readonly string Database = Environment.GetEnvironmentVariable("SITE_DB") ?? "Host=127.0.0.1;Database=site_test;Username=site;Password=site";
+        public static readonly string Mail = Environment.GetEnvironmentVariable("SITE_MAIL");
+        public static readonly string Root = Environment.GetEnvironmentVariable("SITE_ROOT");
+
+        private readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(Url) };
+
+        public HttpResponseMessage Response { get; private set; }
+
+        public string Get(string path)
+        {
+            Response = client.GetAsync(path).Result;
+            return Response.Content.ReadAsStringAsync().Result;
+        }
+
+        /// <summary>
+        /// Posts the form of page back to path: its hidden fields, then fields (by control ID or full
+        /// name), an event target (by control ID) and files (field ID, file name, content).
+        /// </summary>
+        public string Post(string path, string page, Dictionary<string, string> fields, string eventTarget = null, params (string id, string fileName, byte[] content)[] files)
+        {
+            var form = new MultipartFormDataContent();
+            var values = Regex.Matches(page, "<input[^>]*type=\"hidden\"[^>]*>").Select(m => m.Value)
+                .ToDictionary(tag => Attribute(tag, "name"), tag => Attribute(tag, "value"));
+            foreach (var field in fields)
+                values[Name(page, field.Key)] = field.Value;
+            if (eventTarget != null)
+                values["__EVENTTARGET"] = Name(page, eventTarget);
+            foreach (var value in values)
+                form.Add(new StringContent(value.Value), value.Key);
+            foreach (var file in files)
+                form.Add(new ByteArrayContent(file.content), Name(page, file.id), file.fileName);
+            Response = client.PostAsync(path, form).Result;
+            return Response.Content.ReadAsStringAsync().Result;
+        }
+
+        /// <summary>The form name of the control whose ID is id (its name ends in $id).</summary>
+        public static string Name(string page, string id)
+        {
+            var match = Regex.Match(page, "name=\"([^\"]*\\$" + Regex.Escape(id) + "|" + Regex.Escape(id) + ")\"");
+            return match.Success ? match.Groups[1].Value : id;
+        }
+
+        private static string Attribute(string tag, string name)
+        {
+            return WebUtility.HtmlDecode(Regex.Match(tag, name + "=\"([^\"]*)\"").Groups[1].Value);
+        }
+
+        /// <summary>Runs sql with the values as @p0, @p1, ... and returns the first column of the first row.</summary>
+        public static object Sql(string sql, params object[] values)
+        {
+            using (var connection = new NpgsqlConnection(Database))
+            {
+                connection.Open();
+                using (var command = new NpgsqlCommand(sql, connection))
+                {
+                    for (int i = 0; i < values.Length; i++)
+                        command.Parameters.AddWithValue("p" + i, values[i] ?? DBNull.Value);
+                    return command.ExecuteScalar();
+                }
+            }
+        }
+
+        /// <summary>A new unique word for the data a test makes.</summary>
+        public static string Unique(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+    }
+}
