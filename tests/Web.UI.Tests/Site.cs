@@ -47,6 +47,13 @@ namespace Web.UI.Tests
             return Response.Content.ReadAsStringAsync().Result;
         }
 
+        /// <summary>Signs in on the admin login page; the admin home when it worked.</summary>
+        public string Login(string userName = "admin", string password = "admin123")
+        {
+            string page = Get("/admin/login.aspx");
+            return Post("/admin/login.aspx", page, new Dictionary<string, string> { { "userName", userName }, { "pass", password }, { "BtnLogin", "Giriş" } });
+        }
+
         /// <summary>The form name of the control whose ID is id (its name ends in $id).</summary>
         public static string Name(string page, string id)
         {

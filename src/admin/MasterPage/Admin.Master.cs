@@ -14,6 +14,7 @@ namespace Web.UI.admin.MasterPage
 
         private void InitializeUserInfo()
         {
+            LblUserName.Text = Page.User.Identity.Name;
         }
 
         #endregion
