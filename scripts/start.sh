@@ -22,7 +22,7 @@ fi
 
 dotnet build "$ROOT/src/Web.UI.csproj" -nologo -v q
 
-mkdir -p "$RUN/mail" "$RUN/tmp"
+mkdir -p "$RUN/mail" "$RUN/tmp" "$ROOT/src/files"
 cat > "$ROOT/src/connectionStrings.config" <<XML
 <connectionStrings>
   <add name="DatabaseEntities" connectionString="Host=127.0.0.1;Database=$DB;Username=site;Password=site" />

@@ -522,7 +522,10 @@ namespace Web.UI
             base.OnPreRender(e);
 
             if (PageType == PageTypes.ProductPage && Product != null && !string.IsNullOrEmpty(Product.FilePath))
+            {
                 fileDownload.Visible = true;
+                LinkFileDownload.NavigateUrl = Product.FilePath;
+            }
             else
                 fileDownload.Visible = false;
 

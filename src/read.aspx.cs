@@ -151,7 +151,7 @@ namespace Web.UI
                                               };
 
             sender1.SendMail();
-            WarningDisplayControl.Text = "dassdadsa";
+            WarningDisplayControl.Text = GetGlobalResourceObject("GeneralResource", "Message_Mail").ToString();
             WarningDisplayControl.Disable = false;
             WarningDisplayControl.WarningDisplayType = WarningDisplayTypeEnum.PageSimple;
             this.Form1.Visible = false;

@@ -9,7 +9,7 @@ namespace Web.UI.Tests
         {
             string turkish = Site.Unique("Kategori"), english = Site.Unique("Category");
             Site.Sql("INSERT INTO \"Categories\" (\"Name\", \"NameEn\", \"NameAr\", \"Link\", \"LinkEn\", \"LinkAr\", \"ItemOrder\") VALUES (@p0, @p1, @p1, @p0, @p1, @p1, 99)", turkish, english);
-            Site.Sql("INSERT INTO \"Categories\" (\"ParentCategoryID\", \"Name\", \"NameEn\", \"Link\", \"LinkEn\") SELECT \"ID\", 'Child' || @p0, 'Child' || @p0, 'child', 'child' FROM \"Categories\" WHERE \"Name\" = @p0", turkish);
+            Site.Sql("INSERT INTO \"Categories\" (\"ParentCategoryID\", \"Name\", \"NameEn\", \"NameAr\", \"Link\", \"LinkEn\", \"LinkAr\") SELECT \"ID\", 'Child' || @p0, 'Child' || @p0, 'Child' || @p0, 'child', 'child', 'child' FROM \"Categories\" WHERE \"Name\" = @p0", turkish);
             var site = new Site();
 
             string tr = site.Get("/tr");

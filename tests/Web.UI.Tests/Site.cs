@@ -5,6 +5,10 @@ using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using Npgsql;
+using Xunit;
+
+// The tests share one running site and its database, and some change what others read.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Web.UI.Tests
 {
@@ -27,14 +31,13 @@ namespace Web.UI.Tests
         }
 
         /// <summary>
-        /// Posts the form of page back to path: its hidden fields, then fields (by control ID or full
-        /// name), an event target (by control ID) and files (field ID, file name, content).
+        /// Posts the form of page back to path as a browser does (Fields), with fields (by control ID or
+        /// full name) changed, an event target (by control ID) and files (field ID, file name, content).
         /// </summary>
         public string Post(string path, string page, Dictionary<string, string> fields, string eventTarget = null, params (string id, string fileName, byte[] content)[] files)
         {
             var form = new MultipartFormDataContent();
-            var values = Regex.Matches(page, "<input[^>]*type=\"hidden\"[^>]*>").Select(m => m.Value)
-                .ToDictionary(tag => Attribute(tag, "name"), tag => Attribute(tag, "value"));
+            var values = Fields(page);
             foreach (var field in fields)
                 values[Name(page, field.Key)] = field.Value;
             if (eventTarget != null)
@@ -47,6 +50,24 @@ namespace Web.UI.Tests
             return Response.Content.ReadAsStringAsync().Result;
         }
 
+        /// <summary>The values a browser posts with the form of page, by name: hidden and text inputs, text areas, lists' selected options.</summary>
+        public static Dictionary<string, string> Fields(string page)
+        {
+            var values = new Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(page, "<input(?:[^>\"]|\"[^\"]*\")*>"))
+                if (Regex.IsMatch(input.Value, " type=\"(hidden|text)\"") && Attribute(input.Value, "name") != "")
+                    values[Attribute(input.Value, "name")] = Attribute(input.Value, "value");
+            foreach (Match area in Regex.Matches(page, "<textarea[^>]* name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
+                values[area.Groups[1].Value] = WebUtility.HtmlDecode(area.Groups[2].Value);
+            foreach (Match list in Regex.Matches(page, "<select[^>]* name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+            {
+                var options = Regex.Matches(list.Groups[2].Value, "<option[^>]*>").Select(option => option.Value).ToList();
+                if (options.Any())
+                    values[list.Groups[1].Value] = Attribute(options.FirstOrDefault(option => option.Contains("selected=")) ?? options[0], "value");
+            }
+            return values;
+        }
+
         /// <summary>Signs in on the admin login page; the admin home when it worked.</summary>
         public string Login(string userName = "admin", string password = "admin123")
         {
@@ -54,16 +75,32 @@ namespace Web.UI.Tests
             return Post("/admin/login.aspx", page, new Dictionary<string, string> { { "userName", userName }, { "pass", password }, { "BtnLogin", "Giriş" } });
         }
 
-        /// <summary>The form name of the control whose ID is id (its name ends in $id).</summary>
+        /// <summary>The form name of the first control in page whose ID is id: its name, or a link button's post-back target, ends in $id.</summary>
         public static string Name(string page, string id)
         {
-            var match = Regex.Match(page, "name=\"([^\"]*\\$" + Regex.Escape(id) + "|" + Regex.Escape(id) + ")\"");
+            var match = Regex.Match(page, "(?:name=\"|__doPostBack\\(&#39;)([^\"&]*\\$" + Regex.Escape(id) + "|" + Regex.Escape(id) + ")[\"&]");
             return match.Success ? match.Groups[1].Value : id;
         }
 
         private static string Attribute(string tag, string name)
         {
-            return WebUtility.HtmlDecode(Regex.Match(tag, name + "=\"([^\"]*)\"").Groups[1].Value);
+            return WebUtility.HtmlDecode(Regex.Match(tag, " " + name + "=\"([^\"]*)\"").Groups[1].Value);
+        }
+
+        /// <summary>Reads the code of the captcha that this visitor's session is shown (CaptchaReader.csx, run by Mono's csharp).</summary>
+        public string ReadCaptcha()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(file, client.GetByteArrayAsync("/Captcha.aspx").Result);
+            var start = new System.Diagnostics.ProcessStartInfo("csharp", System.IO.Path.Combine(AppContext.BaseDirectory, "CaptchaReader.csx")) { RedirectStandardOutput = true };
+            start.Environment["CAPTCHA_FILE"] = file;
+            using (var reader = System.Diagnostics.Process.Start(start))
+            {
+                string code = reader.StandardOutput.ReadToEnd().Trim();
+                reader.WaitForExit();
+                System.IO.File.Delete(file);
+                return code;
+            }
         }
 
         /// <summary>Runs sql with the values as @p0, @p1, ... and returns the first column of the first row.</summary>
