@@ -158,7 +158,7 @@ namespace Web.UI.admin.ProductManagement.CategoryManagement
             {
                 string[] arg = e.CommandArgument.ToString().Split('-');
                 int itemId = arg[0].ToInt32();
-                int parentId = arg[1].ToInt32();
+                int? parentId = arg[1] == "" ? null : (int?)arg[1].ToInt32();
                 int itemOrder = arg[2].ToInt32();
                 // Position 1 is already the top, so nothing is done.
                 if (itemOrder == 1)
@@ -182,7 +182,7 @@ namespace Web.UI.admin.ProductManagement.CategoryManagement
             {
                 string[] arg = e.CommandArgument.ToString().Split('-');
                 int itemId = arg[0].ToInt32();
-                int parentId = arg[1].ToInt32();
+                int? parentId = arg[1] == "" ? null : (int?)arg[1].ToInt32();
                 int itemOrder = arg[2].ToInt32();
                 // When the order equals the number of siblings under the same parent, the item is
                 // already last.

@@ -80,6 +80,7 @@ namespace Web.UI.admin.ProductManagement.Products
                 if (ChkRemoveFile.Checked)
                 {
                     if (File.Exists(Server.MapPath("/files/" + product.FilePath))) File.Delete(Server.MapPath("/files/" + product.FilePath));
+                    product.FilePath = null;
                 }
                 entities.SaveChanges();
             }
