@@ -153,11 +153,11 @@ namespace Web.UI.Tests
 
                 string row = Regex.Match(list, "<input(?=[^>]*value=\"" + name + "\")[^>]*name=\"([^\"]*\\$)txtRName\"").Groups[1].Value;
                 Assert.NotEqual("", row);
-                list = site.Post("/admin/Content/Departmant/default.aspx", list, new Dictionary<string, string> { [row + "txtRNameEn"] = name + "New", [row + "txtREmail"] = "info@example.com" }, Site.Name(list.Substring(list.IndexOf("value=\"" + name + "\"")), "lnkUpdate"));
+                list = site.Post("/admin/Content/Departmant/default.aspx", list, new Dictionary<string, string> { [row + "txtRNameEn"] = name + "New", [row + "txtREmail"] = "info@example.com" }, row + "lnkUpdate");
                 Assert.Equal("info@example.com", Site.Sql("SELECT \"Email\" FROM \"EmailLists\" WHERE \"TextEn\" = @p0", name + "New"));
                 Assert.Contains("value=\"" + name + "New\"", list);
 
-                list = site.Post("/admin/Content/Departmant/default.aspx", list, new Dictionary<string, string>(), Site.Name(list.Substring(list.IndexOf("value=\"" + name + "\"")), "lnkDelete"));
+                list = site.Post("/admin/Content/Departmant/default.aspx", list, new Dictionary<string, string>(), row + "lnkDelete");
                 Assert.Equal(0L, Site.Sql("SELECT count(*) FROM \"EmailLists\" WHERE \"Text\" = @p0", name));
                 Assert.DoesNotContain(name, list);
             }
