@@ -10,7 +10,7 @@ namespace Managers
         {
             using (var db = new DatabaseEntities())
             {
-                return db.Categories.OrderBy(entity => entity.ItemOrder).ToList();
+                return db.Categories.OrderBy(entity => entity.ItemOrder).ThenBy(entity => entity.ID).ToList();
             }
         }
 

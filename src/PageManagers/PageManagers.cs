@@ -22,14 +22,6 @@ namespace PageManagers
             return (string)HttpContext.GetGlobalResourceObject("GeneralResource", key, new CultureInfo(PageHelper.GetLanguageText(language)));
         }
 
-        public static List<Category> Categories()
-        {
-            using (var db = new DatabaseEntities())
-            {
-                return db.Categories.OrderBy(entity => entity.ItemOrder).ThenBy(entity => entity.ID).ToList();
-            }
-        }
-
         public static string CategoryImage(Category category, CurrentLanguageTextEnum language)
         {
             string image = Pick(language, category.ImageURL, category.ImageURLEn, category.ImageURLAr);
@@ -43,7 +35,7 @@ namespace PageManagers
         public static List<MainSlider> GetMainSlider(CurrentLanguageTextEnum language)
         {
             string activity = Language.Resource("Link_Activity", language);
-            return Language.Categories().Where(entity => entity.ParentCategoryID == null).Select(entity => new MainSlider
+            return Managers.CategoryManager.GetCategoryList().Where(entity => entity.ParentCategoryID == null).Select(entity => new MainSlider
                 {
                     ID = entity.ID,
                     Name = Language.Pick(language, entity.Name, entity.NameEn, entity.NameAr),
@@ -131,7 +123,7 @@ namespace PageManagers
     {
         public static List<CategoryInfo> GetCategoryInfoList(CurrentLanguageTextEnum language)
         {
-            return Language.Categories().Select(entity => new CategoryInfo
+            return Managers.CategoryManager.GetCategoryList().Select(entity => new CategoryInfo
                 {
                     CategoryID = entity.ID,
                     ParentCategory = entity.ParentCategoryID ?? 0,
