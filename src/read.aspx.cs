@@ -77,10 +77,13 @@ namespace Web.UI
                 (pp.FindControl("LinkVision") as HyperLink).CssClass = " selected";
             }
 
-            this.DdlDepartman.DataSource = PageManagers.DepartmanManager.GetDepartmanList(this.CurrentLanguage);
-            this.DdlDepartman.DataValueField = "Email";
-            this.DdlDepartman.DataTextField = "Text";
-            this.DdlDepartman.DataBind();
+            if (!IsPostBack)
+            {
+                this.DdlDepartman.DataSource = PageManagers.DepartmanManager.GetDepartmanList(this.CurrentLanguage);
+                this.DdlDepartman.DataValueField = "Email";
+                this.DdlDepartman.DataTextField = "Text";
+                this.DdlDepartman.DataBind();
+            }
 
             WarningDisplayControl.Text = GetGlobalResourceObject("GeneralResource","Message_OnSubmitError").ToString();
 
