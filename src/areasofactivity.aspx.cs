@@ -136,10 +136,7 @@ namespace Web.UI
                 PageType = PageTypes.MainCategoryPage;
 
                 string currentCategory = RouteData.Values["Category"].ToString();
-                // The match uses Contains, not equality, so a route value that is part of several
-                // links matches more than one category, and SingleOrDefault then throws. When
-                // nothing matches, the visitor is sent to the home page.
-                MainCategory = categoryList.Where(entity => entity.Link.Contains(currentCategory)).SingleOrDefault();
+                MainCategory = categoryList.Where(entity => entity.Link == currentCategory && entity.ParentCategory == 0).SingleOrDefault();
 
                 if (MainCategory == null)
                 {
@@ -180,7 +177,7 @@ namespace Web.UI
                         string subCategoryString = RouteData.Values["SubCategory"].ToString();
                         // The subcategory is looked up only among the children of MainCategory, so
                         // a link shared with another branch does not clash.
-                        SubCategory = categoryList.Where(entity => entity.Link.Contains(subCategoryString) && entity.ParentCategory == MainCategory.CategoryID).SingleOrDefault();
+                        SubCategory = categoryList.Where(entity => entity.Link == subCategoryString && entity.ParentCategory == MainCategory.CategoryID).SingleOrDefault();
 
                         // default olan kategoriden ürün gelmediyse anasayfaya yönlendir
                         if (SubCategory == null)
@@ -213,7 +210,7 @@ namespace Web.UI
 
                         string lastCategoryString = RouteData.Values["LastCategory"].ToString();
                         // The last level is looked up only among the children of SubCategory.
-                        LastCategory = categoryList.Where(entity => entity.Link.Contains(lastCategoryString) && entity.ParentCategory == SubCategory.CategoryID).SingleOrDefault();
+                        LastCategory = categoryList.Where(entity => entity.Link == lastCategoryString && entity.ParentCategory == SubCategory.CategoryID).SingleOrDefault();
 
                         // default olan kategoriden ürün gelmediyse anasayfaya yönlendir
                         if (LastCategory == null)

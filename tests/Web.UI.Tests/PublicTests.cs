@@ -29,11 +29,13 @@ namespace Web.UI.Tests
         [Fact]
         public void ContactFormMailsEveryAddressOfTheDepartment()
         {
-            string department = Site.Unique("Sales"), name = Site.Unique("Visitor");
+            string first = Site.Unique("Support"), department = Site.Unique("Sales"), name = Site.Unique("Visitor");
             string addresses = department + "@example.com," + department + "@example.org";
+            Site.Sql("INSERT INTO \"EmailLists\" (\"Text\", \"TextEn\", \"TextAr\", \"Email\") VALUES (@p0, @p0, @p0, @p1)", first, first + "@example.com");
             Site.Sql("INSERT INTO \"EmailLists\" (\"Text\", \"TextEn\", \"TextAr\", \"Email\") VALUES (@p0, @p0, @p0, @p1)", department, addresses);
             var site = new Site();
             string page = site.Get("/en/contact-form");
+            page = site.Post("/en/contact-form", page, Fields(addresses, name, "555 0101", "A"), "BtnSend");
 
             page = site.Post("/en/contact-form", page, Fields(addresses, name, "555 0101", site.ReadCaptcha()), "BtnSend");
 
@@ -43,6 +45,7 @@ namespace Web.UI.Tests
             Assert.Contains(department + "@example.com", mail);
             Assert.Contains(department + "@example.org", mail);
             Assert.Contains("Department: " + department, mail);
+            Assert.DoesNotContain(first, mail);
         }
 
         [Fact]
@@ -78,7 +81,7 @@ namespace Web.UI.Tests
         [Fact]
         public void AreasOfActivityShowTopLevelCategoryAndProduct()
         {
-            string top = Site.Unique("top"), child = Site.Unique("child"), file = Site.Unique("sheet") + ".pdf";
+            string top = Site.Unique("top"), child = Site.Unique(top + "-"), file = Site.Unique("sheet") + ".pdf";
             Site.Sql("INSERT INTO \"Categories\" (\"Name\", \"NameEn\", \"NameAr\", \"Link\", \"LinkEn\", \"LinkAr\") VALUES (@p0, @p0, @p0, @p0, @p0, @p0)", top);
             Site.Sql("INSERT INTO \"Categories\" (\"ParentCategoryID\", \"Name\", \"NameEn\", \"NameAr\", \"Link\", \"LinkEn\", \"LinkAr\") SELECT \"ID\", @p1, @p1, @p1, @p1, @p1, @p1 FROM \"Categories\" WHERE \"Name\" = @p0", top, child);
             Site.Sql("INSERT INTO \"Products\" (\"CatID\", \"Content\", \"ContentEn\", \"FilePath\") SELECT \"ID\", 'tr', '<p>About ' || @p0 || '</p>', @p1 FROM \"Categories\" WHERE \"Name\" = @p0", child, file);
@@ -101,7 +104,7 @@ namespace Web.UI.Tests
             Assert.Contains("src=\"/images/gorsel_yok.jpg\"", product);
             Assert.Matches("<a id=\"[^\"]*LinkFileDownload\" href=\"/files/" + Regex.Escape(file) + "\">Download the file</a>", product);
 
-            site.Get("/en/areas-of-activity/" + Site.Unique("none"));
+            site.Get("/en/areas-of-activity/" + top.Substring(1));
             Assert.EndsWith("/default.aspx", site.Response.RequestMessage.RequestUri.AbsolutePath);
         }
 
