@@ -119,10 +119,12 @@ namespace Web.UI.MasterPages
 
         private void SetSiteConfig()
         {
-            LtrTitle.Text = Settings.SiteName + " - " + Settings.Slogan;
-            LtrCopyRight.Text = string.Format("<meta name=\"copyright\" content=\"{0}\" />", Settings.SiteName);
-            LtrDescription.Text = string.Format("<meta name=\"description\" content=\"{0}\" />", Settings.MetaDesc);
-            LtrKeywords.Text = string.Format("<meta name=\"keywords\" content=\"{0}\" />", Settings.MetaKey);
+            CurrentLanguageTextEnum language = PageController.Current.CurrentLanguage;
+            string siteName = Language.Pick(language, Settings.SiteName, Settings.SiteNameEn, Settings.SiteNameAr);
+            LtrTitle.Text = siteName + " - " + Language.Pick(language, Settings.Slogan, Settings.SloganEn, Settings.SloganAr);
+            LtrCopyRight.Text = string.Format("<meta name=\"copyright\" content=\"{0}\" />", siteName);
+            LtrDescription.Text = string.Format("<meta name=\"description\" content=\"{0}\" />", Language.Pick(language, Settings.MetaDesc, Settings.MetaDescEn, Settings.MetaDescAr));
+            LtrKeywords.Text = string.Format("<meta name=\"keywords\" content=\"{0}\" />", Language.Pick(language, Settings.MetaKey, Settings.MetaKeyEn, Settings.MetaKeyAr));
           
         }
 

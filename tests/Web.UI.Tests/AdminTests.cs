@@ -92,9 +92,10 @@ namespace Web.UI.Tests
             Assert.Equal(12, old.Count);
             try
             {
-                site.Post("/admin/Settings/default.aspx", form, new Dictionary<string, string> { { "txtSiteName", siteName } }, "btnSave");
+                site.Post("/admin/Settings/default.aspx", form, new Dictionary<string, string> { { "txtSiteName", siteName }, { "txtSiteNameEn", siteName + "En" } }, "btnSave");
 
                 Assert.Contains("<title>" + siteName + " - ", new Site().Get("/tr"));
+                Assert.Contains("<title>" + siteName + "En - Your reliable partner</title>", new Site().Get("/en"));
                 Assert.Equal(siteName, Site.Sql("SELECT \"SiteName\" FROM \"GeneralSettings\""));
                 Assert.Contains("value=\"" + siteName + "\"", site.Get("/admin/Settings/default.aspx"));
             }
