@@ -93,9 +93,10 @@ namespace Web.UI.Tests
             Category(top, null, order);
             Category(next, null, order + 1);
             page = site.Get(CategoryList);
-            site.Post(CategoryList, page, new Dictionary<string, string>(), Link(page, next, "lnkUp"));
+            page = site.Post(CategoryList, page, new Dictionary<string, string>(), Link(page, next, "lnkUp"));
             Assert.Equal(order + 1, Value("ItemOrder", "Categories", "Name", top));
             Assert.Equal(order, Value("ItemOrder", "Categories", "Name", next));
+            Assert.Matches("<td>" + next + "</td>\\s*<td>[^<]*</td>\\s*<td>" + order + "</td>", page);
         }
 
         [Fact]

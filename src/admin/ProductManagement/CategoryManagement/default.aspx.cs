@@ -176,6 +176,7 @@ namespace Web.UI.admin.ProductManagement.CategoryManagement
                     Category newCat = context.Categories.Where(entity => entity.ID == itemId).Single();
                     newCat.ItemOrder -= 1;
                     context.SaveChanges();
+                    Helper.Refresh();
                 }
             }
             else if (e.CommandName == "Down")
@@ -199,6 +200,7 @@ namespace Web.UI.admin.ProductManagement.CategoryManagement
                     Category newCat = context.Categories.Where(entity => entity.ID == itemId).Single();
                     newCat.ItemOrder += 1;
                     context.SaveChanges();
+                    Helper.Refresh();
                 }
             }
         }
