@@ -139,7 +139,11 @@ namespace Web.UI.Tests
             string category = Site.Unique("urun"), text = Site.Unique("Icerik"), file = Site.Unique("brosur") + ".pdf";
             int categoryID = Category(category);
             var site = Admin();
-            string page = site.Get(ProductAction);
+            string page = site.Get(ProductAction), page1 = Site.Unique("sayfa") + ".aspx";
+            site.Post(ProductAction, page, new Dictionary<string, string> { { "ddlCategory", categoryID.ToString() }, { "btnSave", "Kaydet" } }, null, ("fileUpload", page1, new byte[] { 120 }));
+            Assert.False(File.Exists(Path.Combine(Site.Root, "files", page1)));
+            Assert.Null(Value("ProductID", "Products", "CatID", categoryID));
+
             site.Post(ProductAction, page, new Dictionary<string, string> { { "ddlCategory", categoryID.ToString() }, { "txtContent$TxtContent", "<p>" + text + "</p>" }, { "btnSave", "Kaydet" } },
                 null, ("fileUpload", file, new byte[] { 37, 80, 68, 70 }));
 

@@ -16,6 +16,9 @@ namespace Web.UI.admin.ProductManagement.Products
     {
         #region Methods
 
+        /// <summary>The file types that the site serves as plain files (scripts/start.sh), never as pages.</summary>
+        private static readonly string[] FileTypes = { ".pdf", ".zip", ".doc", ".docx", ".xls", ".xlsx", ".jpg", ".jpeg", ".png", ".gif" };
+
         protected void btnAddPage_Click(object sender, EventArgs e)
         {
             Helper.Redirect("default.aspx");
@@ -93,6 +96,7 @@ namespace Web.UI.admin.ProductManagement.Products
             {
                 product = dEntities.Products.Where(entity => entity.ProductID == id).SingleOrDefault();
             }
+            if (product == null) Helper.Redirect("default.aspx");
 
             this.txtDescription.Value = product.MetaDesc;
             this.txtDescriptionEn.Value = product.MetaDescEn;
@@ -144,6 +148,8 @@ namespace Web.UI.admin.ProductManagement.Products
 
         public void SaveButtonClick(object sender, EventArgs e)
         {
+            if (fileUpload.HasFile && !FileTypes.Contains(Path.GetExtension(fileUpload.FileName).ToLowerInvariant()))
+                return;
             if (Request.QueryString["id"] == null)
                 AddContent();
             else
