@@ -139,6 +139,7 @@ namespace Web.UI
         public void BtnSendClick(object sender,EventArgs e)
         {
             if (!this.ValidatePage()) return;
+            Session.Remove("CaptchaCode");
 
             List<string> mailAddres=new List<string>();
             if (DdlDepartman.SelectedValue.Contains(','))

@@ -37,10 +37,13 @@ namespace Web.UI.Tests
             string page = site.Get("/en/contact-form");
             page = site.Post("/en/contact-form", page, Fields(addresses, name, "555 0101", "A"), "BtnSend");
 
-            page = site.Post("/en/contact-form", page, Fields(addresses, name, "555 0101", site.ReadCaptcha()), "BtnSend");
+            string captcha = site.ReadCaptcha();
+            string sent = site.Post("/en/contact-form", page, Fields(addresses, name, "555 0101", captcha), "BtnSend");
 
-            Assert.Contains("Your message has been sent, thank you.", page);
-            Assert.DoesNotContain("TxtName", page);
+            Assert.Contains("Your message has been sent, thank you.", sent);
+            Assert.DoesNotContain("TxtName", sent);
+            // The same solved captcha posted again sends nothing more.
+            Assert.Contains("The security code is wrong.", site.Post("/en/contact-form", page, Fields(addresses, name, "555 0101", captcha), "BtnSend"));
             string mail = Mails().Single(text => text.Contains(name));
             Assert.Contains(department + "@example.com", mail);
             Assert.Contains(department + "@example.org", mail);
