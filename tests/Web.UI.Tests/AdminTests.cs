@@ -31,10 +31,10 @@ namespace Web.UI.Tests
             site.Login();
             try
             {
-                foreach (var (password, repeat) in new[] { ("abc", "abc"), ("abcdefghijk", "abcdefghijk"), ("secret1", "secret2") })
+                foreach (var (password, repeat, error) in new[] { ("abc", "abc", "Şifenin uzuluğu"), ("abcdefghijk", "abcdefghijk", "Şifenin uzuluğu"), ("secret1", "secret2", "Şifreler birbirini tutmuyor") })
                 {
                     string form = site.Get("/admin/Users/UserActions.aspx");
-                    site.Post("/admin/Users/UserActions.aspx", form, new Dictionary<string, string> { { "txtUserName", userName }, { "txtName", "Test" }, { "txtPassword", password }, { "txtPasswordControl", repeat } }, "btnSave");
+                    Assert.Contains("<li>" + error, site.Post("/admin/Users/UserActions.aspx", form, new Dictionary<string, string> { { "txtUserName", userName }, { "txtName", "Test" }, { "txtPassword", password }, { "txtPasswordControl", repeat } }, "btnSave"));
                     Assert.Equal(0L, Site.Sql("SELECT count(*) FROM \"Users\" WHERE \"UserName\" = @p0", userName));
                 }
 

@@ -4,6 +4,7 @@
     <form id="Form1" runat="server">
         <asp:Button ID="btnAddPage" runat="server" Text="Yeni kullanıcı ekle" OnClientClick="location.href = 'UserActions.aspx'; return false;" />
         <a href="default.aspx">Kullanıcı listesi</a>
+        <asp:Literal ID="LtrErrors" runat="server" />
         <table class="form">
             <tr><td>Kullanıcı adı</td><td><input type="text" id="txtUserName" runat="server" /></td></tr>
             <tr><td>Ad soyad</td><td><input type="text" id="txtName" runat="server" /></td></tr>

@@ -67,7 +67,7 @@ namespace Web.UI.admin.Users
             validateList[1] = password;
             Extensions.ValidateObject passwordLenght = new Extensions.ValidateObject { Value = txtPassword.Value, ErrorMessage = "Şifenin uzuluğu en az 5 en fazla 10 olabilir", Type = Extensions.ValidateType.Length, Max = 10, Min = 5, isPassword = true, hasQueryString = (Request.QueryString["id"] != null) };
             validateList[2] = passwordLenght;
-            Extensions.ValidateObject pswMatch = new Extensions.ValidateObject { Value = txtPassword.Value, ToMatch = txtPasswordControl.Value, Type = Extensions.ValidateType.Match, isPassword = false };
+            Extensions.ValidateObject pswMatch = new Extensions.ValidateObject { Value = txtPassword.Value, ToMatch = txtPasswordControl.Value, ErrorMessage = "Şifreler birbirini tutmuyor", Type = Extensions.ValidateType.Match, isPassword = false };
             validateList[3] = pswMatch;
             
             var errorList = Extensions.ValidateObject.Validate(validateList);
@@ -80,6 +80,7 @@ namespace Web.UI.admin.Users
                     errors += string.Format("<li>{0}</li>", error);
                 }
                 errors += "</ul>";
+                LtrErrors.Text = errors;
             }
             else if (Request.QueryString["id"] != null)
             {
@@ -100,7 +101,8 @@ namespace Web.UI.admin.Users
         {
             using (DatabaseEntities db = new DatabaseEntities())
             {
-                var user = db.Users.Where(a => a.ID == id).First();
+                var user = db.Users.Where(a => a.ID == id).FirstOrDefault();
+                if (user == null) Helper.Redirect("default.aspx");
                 txtName.Value = user.Name;
                 txtUserName.Value = user.UserName;
             }
