@@ -17,8 +17,8 @@ namespace Web.UI.UserControls
                 System.Drawing.Image temp = System.Drawing.Image.FromFile(Server.MapPath(_SourcePath));
                 if (_ScaleTo != 0)
                 {
-                    newHeight = temp.Height / _ScaleTo * 100;
-                    newWidth = temp.Width / _ScaleTo * 100;
+                    newHeight = temp.Height * _ScaleTo / 100;
+                    newWidth = temp.Width * _ScaleTo / 100;
 
                 }
                 else
@@ -39,7 +39,8 @@ namespace Web.UI.UserControls
                             newWidth = Convert.ToInt32(decimal.Parse(temp.Width.ToString()) / decimal.Parse(temp.Height.ToString()) * decimal.Parse(newHeight.ToString()));
                         }
 
-                src = String.Format("~/ImageHandler.ashx?path={0}&w={1}&h={2}", _SourcePath, newWidth, newHeight);
+                temp.Dispose();
+                src = String.Format("~/ImageHandler.ashx?path={0}&w={1}&h={2}", HttpUtility.UrlEncode(_SourcePath), newWidth, newHeight);
                 img.ImageUrl = src;
                 img.Width = newWidth;
                 img.Height = newHeight;
