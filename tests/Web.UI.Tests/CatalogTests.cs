@@ -140,6 +140,7 @@ namespace Web.UI.Tests
             int categoryID = Category(category);
             var site = Admin();
             string page = site.Get(ProductAction), page1 = Site.Unique("sayfa") + ".aspx";
+            Assert.DoesNotContain("<option value=\"0\"", page);
             site.Post(ProductAction, page, new Dictionary<string, string> { { "ddlCategory", categoryID.ToString() }, { "btnSave", "Kaydet" } }, null, ("fileUpload", page1, new byte[] { 120 }));
             Assert.False(File.Exists(Path.Combine(Site.Root, "files", page1)));
             Assert.Null(Value("ProductID", "Products", "CatID", categoryID));

@@ -137,7 +137,7 @@ namespace Web.UI.admin.ProductManagement.Products
             {
                 if (Request.QueryString["id"] != null) { SetUI(id); } else { SetUI(); }
 
-                ddlCategory.DataSource = CategoryManager.GetCategories(true, true, false);
+                ddlCategory.DataSource = CategoryManager.GetCategories(false, true, false);
                 ddlCategory.DataValueField = "ID";
                 ddlCategory.DataTextField = "Name";
                 ddlCategory.DataBind();
