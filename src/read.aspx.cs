@@ -33,6 +33,8 @@ namespace Web.UI
             Definitions.PageInfo info = null;
             ContentPlaceHolder pp = Master.FindControl("cntLeft") as ContentPlaceHolder;
             info = PageManagers.PageInfoManager.GetPageInfo(title, CurrentLanguage);
+            if (info == null)
+                Helper.GoToHomePage();
             this.LtrContent.Text = info.Content;
             this.LtrTitle.Text = info.Title;
             PageID = info.PageID;

@@ -24,6 +24,9 @@ namespace Web.UI.Tests
             Assert.Contains("<p>راسلنا.</p>", ar);
             Assert.Contains(">الاسم</label>", ar);
             Assert.Matches("id=\"[^\"]*LinkContactForm\" class=\" selected\"", ar);
+
+            site.Get("/en/" + Site.Unique("no-such-page"));
+            Assert.EndsWith("/default.aspx", site.Response.RequestMessage.RequestUri.AbsolutePath);
         }
 
         [Fact]
