@@ -37,15 +37,12 @@ namespace Web.UI
 
             #region Route
 
-            var categoryLinkTR = HttpContext.GetGlobalResourceObject("GeneralResource", "Link_AcitvityGlobal", new CultureInfo("TR"));
-            var categoryLink = ((string)categoryLinkTR).Trim('/');
+            var categoryLink = ((string)HttpContext.GetGlobalResourceObject("GeneralResource", "Link_AcitvityGlobal", new CultureInfo("TR"))).Trim('/');
 
-            var categoryLinkEN = HttpContext.GetGlobalResourceObject("GeneralResource", "Link_AcitvityGlobal", new CultureInfo("EN"));
-            var categoryLinkEN1 = ((string)categoryLinkEN).Trim('/');
+            var categoryLinkEn = ((string)HttpContext.GetGlobalResourceObject("GeneralResource", "Link_AcitvityGlobal", new CultureInfo("EN"))).Trim('/');
 
 
-            var categoryLinkAr = HttpContext.GetGlobalResourceObject("GeneralResource", "Link_AcitvityGlobal", new CultureInfo("AR"));
-            var categoryLinkAr1 = ((string)categoryLinkAr).Trim('/');
+            var categoryLinkAr = ((string)HttpContext.GetGlobalResourceObject("GeneralResource", "Link_AcitvityGlobal", new CultureInfo("AR"))).Trim('/');
 
 
             RouteTable.Routes.Add("AreasOfCategoryLast",
@@ -59,37 +56,34 @@ namespace Web.UI
 
 
             RouteTable.Routes.Add("AreasOfCategoryLastEn",
-                                new Route(categoryLinkEN1 + "/{Category}/{subCategory}/{lastCategory}", new PageRouteHandler("~/areasOfActivity.aspx")));
+                                new Route(categoryLinkEn + "/{Category}/{subCategory}/{lastCategory}", new PageRouteHandler("~/areasOfActivity.aspx")));
             RouteTable.Routes.Add("AreasOfCategoryWithSubActivityEn",
-                                  new Route(categoryLinkEN1 + "/{Category}/{subCategory}", new PageRouteHandler("~/areasOfActivity.aspx")));
+                                  new Route(categoryLinkEn + "/{Category}/{subCategory}", new PageRouteHandler("~/areasOfActivity.aspx")));
             RouteTable.Routes.Add("AreasOfCategoryWithActivityEn",
-                                  new Route(categoryLinkEN1 + "/{Category}", new PageRouteHandler("~/areasOfActivity.aspx")));
-            RouteTable.Routes.Add("AreasOfACategoryEn", new Route(categoryLinkEN1, new PageRouteHandler("~/areasOfActivity.aspx")));
+                                  new Route(categoryLinkEn + "/{Category}", new PageRouteHandler("~/areasOfActivity.aspx")));
+            RouteTable.Routes.Add("AreasOfACategoryEn", new Route(categoryLinkEn, new PageRouteHandler("~/areasOfActivity.aspx")));
 
 
 
             RouteTable.Routes.Add("AreasOfCategoryLastAr",
-                                 new Route(categoryLinkAr1 + "/{Category}/{subCategory}/{lastCategory}", new PageRouteHandler("~/areasOfActivity.aspx")));
+                                 new Route(categoryLinkAr + "/{Category}/{subCategory}/{lastCategory}", new PageRouteHandler("~/areasOfActivity.aspx")));
             RouteTable.Routes.Add("AreasOfCategoryWithSubActivityAr",
-                                  new Route(categoryLinkAr1 + "/{Category}/{subCategory}", new PageRouteHandler("~/areasOfActivity.aspx")));
+                                  new Route(categoryLinkAr + "/{Category}/{subCategory}", new PageRouteHandler("~/areasOfActivity.aspx")));
             RouteTable.Routes.Add("AreasOfCategoryWithActivityAr",
-                                  new Route(categoryLinkAr1 + "/{Category}", new PageRouteHandler("~/areasOfActivity.aspx")));
-            RouteTable.Routes.Add("AreasOfACategoryAr", new Route(categoryLinkAr1, new PageRouteHandler("~/areasOfActivity.aspx")));
+                                  new Route(categoryLinkAr + "/{Category}", new PageRouteHandler("~/areasOfActivity.aspx")));
+            RouteTable.Routes.Add("AreasOfACategoryAr", new Route(categoryLinkAr, new PageRouteHandler("~/areasOfActivity.aspx")));
 
 
 
-            var linkProjectsTR=HttpContext.GetGlobalResourceObject("GeneralResource", "Link_ProjectsGlobal", new CultureInfo("TR"));
-            var linkProjects1 = ((string)linkProjectsTR).Trim('/');
+            var linkProjects = ((string)HttpContext.GetGlobalResourceObject("GeneralResource", "Link_ProjectsGlobal", new CultureInfo("TR"))).Trim('/');
 
-            var linkProjectsEN=HttpContext.GetGlobalResourceObject("GeneralResource", "Link_ProjectsGlobal",new CultureInfo("EN"));
-            var linkProjects2 = ((string)linkProjectsEN).Trim('/');
+            var linkProjectsEn = ((string)HttpContext.GetGlobalResourceObject("GeneralResource", "Link_ProjectsGlobal",new CultureInfo("EN"))).Trim('/');
 
-            var linkProjectsAr = HttpContext.GetGlobalResourceObject("GeneralResource", "Link_ProjectsGlobal",new CultureInfo("AR"));
-            var linkProjects3 = ((string)linkProjectsAr).Trim('/');
+            var linkProjectsAr = ((string)HttpContext.GetGlobalResourceObject("GeneralResource", "Link_ProjectsGlobal",new CultureInfo("AR"))).Trim('/');
 
-            RouteTable.Routes.Add("Projects", new Route(linkProjects1, new PageRouteHandler("~/projects.aspx")));
-            RouteTable.Routes.Add("ProjectsEn", new Route(linkProjects2, new PageRouteHandler("~/projects.aspx")));
-            RouteTable.Routes.Add("ProjectsAr", new Route(linkProjects3,new PageRouteHandler("~/projects.aspx")));
+            RouteTable.Routes.Add("Projects", new Route(linkProjects, new PageRouteHandler("~/projects.aspx")));
+            RouteTable.Routes.Add("ProjectsEn", new Route(linkProjectsEn, new PageRouteHandler("~/projects.aspx")));
+            RouteTable.Routes.Add("ProjectsAr", new Route(linkProjectsAr,new PageRouteHandler("~/projects.aspx")));
             RouteTable.Routes.Add("Home",new Route("{lang}/{title}",new PageRouteHandler("~/read.aspx")));
             RouteTable.Routes.Add("Lang", new Route("{lang}", new PageRouteHandler("~/default.aspx")));
             RouteTable.Routes.Add("Defauult", new Route("", new PageRouteHandler("~/default.aspx")));
