@@ -31,7 +31,7 @@ namespace Web.UI
 
             string title = RouteData.Values["title"].ToString();
             Definitions.PageInfo info = null;
-            ContentPlaceHolder pp = Master.FindControl("cntLeft") as ContentPlaceHolder;
+            ContentPlaceHolder cntLeft = Master.FindControl("cntLeft") as ContentPlaceHolder;
             info = PageManagers.PageInfoManager.GetPageInfo(title, CurrentLanguage);
             if (info == null)
                 Helper.GoToHomePage();
@@ -41,42 +41,42 @@ namespace Web.UI
 
             if (Constants.PageIDList.CorpoateIdList.Contains(info.PageID))
             {
-                var c = pp.FindControl("LinkCorporate") as HyperLink; c.CssClass = c.CssClass + " selected";
-                (pp.FindControl("LtrCorparateMenu") as Literal).Text = "displayThis";
+                var link = cntLeft.FindControl("LinkCorporate") as HyperLink; link.CssClass = link.CssClass + " selected";
+                (cntLeft.FindControl("LtrCorparateMenu") as Literal).Text = "displayThis";
             }
             else if (Constants.PageIDList.ContactIDList.Contains(info.PageID))
             {
-                var c = pp.FindControl("LinkContactMenu") as HyperLink; c.CssClass = c.CssClass + " selected";
-                (pp.FindControl("LtrContactMenu") as Literal).Text = "displayThis";
+                var link = cntLeft.FindControl("LinkContactMenu") as HyperLink; link.CssClass = link.CssClass + " selected";
+                (cntLeft.FindControl("LtrContactMenu") as Literal).Text = "displayThis";
             }
 
             if (2 == info.PageID)
             {
-                (pp.FindControl("LinkAboutUsLeft") as HyperLink).CssClass = " selected";
+                (cntLeft.FindControl("LinkAboutUsLeft") as HyperLink).CssClass = " selected";
             }
             else if (10 == info.PageID)
             {
-                (pp.FindControl("LinkContactForm") as HyperLink).CssClass = " selected";
+                (cntLeft.FindControl("LinkContactForm") as HyperLink).CssClass = " selected";
             }
             else if (5 == info.PageID)
             {
-                (pp.FindControl("LinkContactUsLeft") as HyperLink).CssClass = " selected";
+                (cntLeft.FindControl("LinkContactUsLeft") as HyperLink).CssClass = " selected";
             }
             else if (7 == info.PageID)
             {
-                (pp.FindControl("LinkMision") as HyperLink).CssClass = " selected";
+                (cntLeft.FindControl("LinkMision") as HyperLink).CssClass = " selected";
             }
             else if (4 == info.PageID)
             {
-                (pp.FindControl("LinkProjectsLeft") as HyperLink).CssClass = " selected";
+                (cntLeft.FindControl("LinkProjectsLeft") as HyperLink).CssClass = " selected";
             }
             else if (3 == info.PageID)
             {
-                (pp.FindControl("LinkQuality") as HyperLink).CssClass = " selected";
+                (cntLeft.FindControl("LinkQuality") as HyperLink).CssClass = " selected";
             }
             else if (6 == info.PageID)
             {
-                (pp.FindControl("LinkVision") as HyperLink).CssClass = " selected";
+                (cntLeft.FindControl("LinkVision") as HyperLink).CssClass = " selected";
             }
 
             if (!IsPostBack)
@@ -93,49 +93,49 @@ namespace Web.UI
 
         public bool ValidatePage()
         {
-            bool flag=true;
+            bool isValid=true;
             List<WarningMessage> messageList=new List<WarningMessage>();
             if(Extensions.Extenstions.ToString(Session["CaptchaCode"],string.Empty) !=TxtCaptcha.Text || string.IsNullOrEmpty(TxtCaptcha.Text))
             {
-                flag = false;
+                isValid = false;
                 messageList.Add(new WarningMessage{ Message = GetGlobalResourceObject("GeneralResource", "Message_Captcha").ToString(), MessageType =  MessageTypeEnum.Error});
             }
 
             if (string.IsNullOrEmpty(TxtName.Text))
             {
-                flag = false;
+                isValid = false;
                 messageList.Add(new WarningMessage { Message = string.Format(GetGlobalResourceObject("GeneralResource", "Message_Required").ToString(), LblName.Text), MessageType = MessageTypeEnum.Error });
             }
 
             if (string.IsNullOrEmpty(TxtEmail.Text) || !Extensions.Extenstions.IsEmail(TxtEmail.Text))
             {
-                flag = false;
+                isValid = false;
                 messageList.Add(new WarningMessage { Message = GetGlobalResourceObject("GeneralResource", "Message_Email").ToString(), MessageType = MessageTypeEnum.Warning });
             }
 
             if (string.IsNullOrEmpty(TxtSubject.Text))
             {
-                flag = false;
+                isValid = false;
                 messageList.Add(new WarningMessage { Message = string.Format(GetGlobalResourceObject("GeneralResource", "Message_Required").ToString(), LblSubject.Text), MessageType = MessageTypeEnum.Error });
             }
 
             if (string.IsNullOrEmpty(TxtPhone.Text))
             {
-                flag = false;
+                isValid = false;
                 messageList.Add(new WarningMessage { Message = string.Format(GetGlobalResourceObject("GeneralResource", "Message_Required").ToString(), LblPhone.Text), MessageType = MessageTypeEnum.Error });
             }
             if (string.IsNullOrEmpty(TxtMessage.Text))
             {
-                flag = false;
+                isValid = false;
                 messageList.Add(new WarningMessage { Message = string.Format(GetGlobalResourceObject("GeneralResource", "Message_Required").ToString(), LblMessage.Text), MessageType = MessageTypeEnum.Error });
             }
-            if (!flag)
+            if (!isValid)
             {
                 WarningDisplayControl.WarningMessageDataSource = messageList;
                 WarningDisplayControl.Disable = false;
                 WarningDisplayControl.WarningDisplayType = WarningDisplayTypeEnum.Div;
             }
-            return flag;
+            return isValid;
         }
 
         public void BtnSendClick(object sender,EventArgs e)
@@ -143,20 +143,20 @@ namespace Web.UI
             if (!this.ValidatePage()) return;
             Session.Remove("CaptchaCode");
 
-            List<string> mailAddres=new List<string>();
+            List<string> mailAddresses=new List<string>();
             if (DdlDepartman.SelectedValue.Contains(','))
-                mailAddres.AddRange(DdlDepartman.SelectedValue.Split(',')); 
-            else mailAddres.Add(DdlDepartman.SelectedValue);
-            Tools.MailSender sender1 = new Tools.MailSender()
+                mailAddresses.AddRange(DdlDepartman.SelectedValue.Split(',')); 
+            else mailAddresses.Add(DdlDepartman.SelectedValue);
+            Tools.MailSender mailSender = new Tools.MailSender()
                                               {
-                                                  RecipientList = mailAddres,
+                                                  RecipientList = mailAddresses,
                                                   From = TxtEmail.Text,
                                                   Subject = TxtSubject.Text+" - İletişim Formu (www.calmevik.com.tr)",
                                                   Body = string.Format( GetLocalResourceObject("MailMessageContent").ToString(), DdlDepartman.SelectedItem.Text, TxtName.Text, TxtEmail.Text,TxtSubject.Text,TxtPhone.Text,TxtMessage.Text, Request.UserHostAddress,DateTime.Now.ToLongTimeString(),CurrentLanguageText),
                                                   GetConfigurationFromWebConfig = true
                                               };
 
-            sender1.SendMail();
+            mailSender.SendMail();
             WarningDisplayControl.Text = GetGlobalResourceObject("GeneralResource", "Message_Mail").ToString();
             WarningDisplayControl.Disable = false;
             WarningDisplayControl.WarningDisplayType = WarningDisplayTypeEnum.PageSimple;
