@@ -13,35 +13,33 @@ namespace Web.UI.UserControls
             {
                 int newWidth = 0;
                 int newHeight = 0;
-                String src = String.Empty;
-                System.Drawing.Image temp = System.Drawing.Image.FromFile(Server.MapPath(_SourcePath));
+                System.Drawing.Image image = System.Drawing.Image.FromFile(Server.MapPath(_SourcePath));
                 if (_ScaleTo != 0)
                 {
-                    newHeight = temp.Height * _ScaleTo / 100;
-                    newWidth = temp.Width * _ScaleTo / 100;
+                    newHeight = image.Height * _ScaleTo / 100;
+                    newWidth = image.Width * _ScaleTo / 100;
 
                 }
                 else
                     if (_Width == 0 && _Height == 0)
                     {
-                        newWidth = temp.Width;
-                        newHeight = temp.Height;
+                        newWidth = image.Width;
+                        newHeight = image.Height;
                     }
                     else
                         if (_Width != 0)
                         {
                             newWidth = _Width;
-                            newHeight = Convert.ToInt32(decimal.Parse(temp.Height.ToString()) / decimal.Parse(temp.Width.ToString()) * decimal.Parse(newWidth.ToString()));
+                            newHeight = Convert.ToInt32((decimal)image.Height / image.Width * newWidth);
                         }
                         else
                         {
                             newHeight = _Height;
-                            newWidth = Convert.ToInt32(decimal.Parse(temp.Width.ToString()) / decimal.Parse(temp.Height.ToString()) * decimal.Parse(newHeight.ToString()));
+                            newWidth = Convert.ToInt32((decimal)image.Width / image.Height * newHeight);
                         }
 
-                temp.Dispose();
-                src = String.Format("~/ImageHandler.ashx?path={0}&w={1}&h={2}", HttpUtility.UrlEncode(_SourcePath), newWidth, newHeight);
-                img.ImageUrl = src;
+                image.Dispose();
+                img.ImageUrl = String.Format("~/ImageHandler.ashx?path={0}&w={1}&h={2}", HttpUtility.UrlEncode(_SourcePath), newWidth, newHeight);
                 img.Width = newWidth;
                 img.Height = newHeight;
             }
