@@ -137,11 +137,11 @@ namespace Web.UI.admin.ProjectManagement
         protected override void OnPreLoad(EventArgs e)
         {
             base.OnPreLoad(e);
-            (this.StartDatePicker as UserControls.DatePickerWithDdl).StartYear = DateTime.Now.AddYears(-10).Year;
-            (this.StartDatePicker as UserControls.DatePickerWithDdl).EndYear = DateTime.Now.AddYears(10).Year;
+            this.StartDatePicker.StartYear = DateTime.Now.AddYears(-10).Year;
+            this.StartDatePicker.EndYear = DateTime.Now.AddYears(10).Year;
 
-            (this.EndDatePicker as UserControls.DatePickerWithDdl).StartYear = DateTime.Now.AddYears(-10).Year;
-            (this.EndDatePicker as UserControls.DatePickerWithDdl).EndYear = DateTime.Now.AddYears(10).Year;
+            this.EndDatePicker.StartYear = DateTime.Now.AddYears(-10).Year;
+            this.EndDatePicker.EndYear = DateTime.Now.AddYears(10).Year;
 
             this.StartDatePicker.InitializeYear();
             this.EndDatePicker.InitializeYear();
