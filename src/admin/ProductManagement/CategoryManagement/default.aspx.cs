@@ -91,17 +91,17 @@ namespace Web.UI.admin.ProductManagement.CategoryManagement
                 else
                 {
                     int index = 0;
-                    foreach (var cat1 in cat.Categories1)
+                    foreach (var child in cat.Categories1)
                     {
                         // The first child opens the option group labelled with the parent's name,
                         // and every later child is added as a group end.
                         if (index == 0)
                         {
-                            ddlGroup.ExtendedItems.Add(new ExtendedListItem(cat1.Name, cat1.ID.ToString(), true, ListItemGroupingType.Optgroupstart, cat.Name));
+                            ddlGroup.ExtendedItems.Add(new ExtendedListItem(child.Name, child.ID.ToString(), true, ListItemGroupingType.Optgroupstart, cat.Name));
                         }
                         else
                         {
-                            ddlGroup.ExtendedItems.Add(new ExtendedListItem(cat1.Name, cat1.ID.ToString(), ListItemGroupingType.Optgroupend));
+                            ddlGroup.ExtendedItems.Add(new ExtendedListItem(child.Name, child.ID.ToString(), ListItemGroupingType.Optgroupend));
                         }
                         index++;
                     }
@@ -168,13 +168,13 @@ namespace Web.UI.admin.ProductManagement.CategoryManagement
                     // The sibling one place higher moves down by one and this item moves up by
                     // one, so the two swap places; if no sibling has that order, only this item
                     // moves.
-                    Category cat = context.Categories.Where(entity => entity.ItemOrder == itemOrder - 1 && entity.ParentCategoryID == parentId).SingleOrDefault();
-                    if (cat != null)
+                    Category sibling = context.Categories.Where(entity => entity.ItemOrder == itemOrder - 1 && entity.ParentCategoryID == parentId).SingleOrDefault();
+                    if (sibling != null)
                     {
-                        cat.ItemOrder += 1;
+                        sibling.ItemOrder += 1;
                     }
-                    Category newCat = context.Categories.Where(entity => entity.ID == itemId).Single();
-                    newCat.ItemOrder -= 1;
+                    Category item = context.Categories.Where(entity => entity.ID == itemId).Single();
+                    item.ItemOrder -= 1;
                     context.SaveChanges();
                     Helper.Refresh();
                 }
@@ -192,13 +192,13 @@ namespace Web.UI.admin.ProductManagement.CategoryManagement
                 using (DatabaseEntities context = new DatabaseEntities())
                 {
                     // Swaps with the sibling one place lower, the mirror of Up.
-                    Category cat = context.Categories.Where(entity => entity.ItemOrder == itemOrder + 1 && entity.ParentCategoryID == parentId).SingleOrDefault();
-                    if (cat != null)
+                    Category sibling = context.Categories.Where(entity => entity.ItemOrder == itemOrder + 1 && entity.ParentCategoryID == parentId).SingleOrDefault();
+                    if (sibling != null)
                     {
-                        cat.ItemOrder -= 1;
+                        sibling.ItemOrder -= 1;
                     }
-                    Category newCat = context.Categories.Where(entity => entity.ID == itemId).Single();
-                    newCat.ItemOrder += 1;
+                    Category item = context.Categories.Where(entity => entity.ID == itemId).Single();
+                    item.ItemOrder += 1;
                     context.SaveChanges();
                     Helper.Refresh();
                 }
