@@ -61,8 +61,8 @@ namespace Web.UI.admin.Users
         protected void SaveButtonClick(object sender, EventArgs e)
         {
             Extensions.ValidateObject[] validateList = new Extensions.ValidateObject[4];
-            Extensions.ValidateObject user = new Extensions.ValidateObject { Value = txtUserName.Value, ErrorMessage = "Kullanıcı adı boş bırakılamaz", Type = Extensions.ValidateType.Required, isPassword = false };
-            validateList[0] = user;
+            Extensions.ValidateObject userName = new Extensions.ValidateObject { Value = txtUserName.Value, ErrorMessage = "Kullanıcı adı boş bırakılamaz", Type = Extensions.ValidateType.Required, isPassword = false };
+            validateList[0] = userName;
             Extensions.ValidateObject password = new Extensions.ValidateObject { Value = txtPassword.Value, ErrorMessage = "Şifre boş bırakılamaz", isPassword = true, hasQueryString = (Request.QueryString["id"] != null) };
             validateList[1] = password;
             Extensions.ValidateObject passwordLenght = new Extensions.ValidateObject { Value = txtPassword.Value, ErrorMessage = "Şifenin uzuluğu en az 5 en fazla 10 olabilir", Type = Extensions.ValidateType.Length, Max = 10, Min = 5, isPassword = true, hasQueryString = (Request.QueryString["id"] != null) };
